@@ -8,7 +8,7 @@ using RenvaTia;
 using Xunit;
 
 /// <summary>
-/// Part 001: the host registers a handler with a Callback method, and shared logic calls it
+/// RenvaTia: the host registers a handler with a Callback method, and shared logic calls it
 /// through the matching Fun field.
 /// </summary>
 public class RegistryTests

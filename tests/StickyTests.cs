@@ -9,7 +9,7 @@ using TickTickUtils;
 using Xunit;
 
 /// <summary>
-/// Part 002 over a temporary SQLite file, opened and signed in as a caller does.
+/// TickTickDao over a temporary SQLite file, opened and signed in as a caller does.
 /// </summary>
 [Collection("Database")]
 public class StickyTests : IAsyncLifetime
